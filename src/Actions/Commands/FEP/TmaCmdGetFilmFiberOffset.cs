@@ -1,0 +1,41 @@
+using CalroVex.CommonComponents.General;
+using CalroVex.MercuryDeviceSupport;
+using IO = System.IO;
+
+namespace CalroVex.InstrumentMercuryTypesTma.Actions.Commands.FEP
+{
+    /// <summary>
+    /// Used to get the current film/fiber offset information.
+    /// </summary>
+    public class TmaCmdGetFilmFiberOffset : MercuryCommand
+    {
+        /// <summary>
+        /// A query with no payload of its own. The reply is read by
+        /// TmaCmdGetFilmFiberOffsetResponse.
+        /// </summary>
+        public TmaCmdGetFilmFiberOffset()
+            : base(0x06002018, InstrumentCommandType.Get, "TmaCmdGetFilmFiberOffset")
+        { }
+
+        /// <summary>
+        /// Returns a text string for debug display.
+        /// </summary>
+        public override string ToString()
+        {
+            return "TmaCmdGetFilmFiberOffset";
+        }
+
+        /// <summary>
+        /// Creates a new item that is identical to this one.
+        /// </summary>
+        /// <returns>Newly created duplicate item</returns>
+        public override object Clone()
+        {
+            var newItem = new TmaCmdGetFilmFiberOffset();
+            // Checks that this instance and the new one are of the same type before copying.
+            CheckParameter.ForMismatchedType(newItem, this);
+            newItem.CopyFrom(this);
+            return newItem;
+        }
+    }
+}

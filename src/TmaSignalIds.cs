@@ -1,0 +1,235 @@
+namespace CalroVex.InstrumentMercuryTypesTma
+{
+    /// <summary>
+    /// Signal identifiers take implicit values from 0 in declaration order. Inserting or reordering
+    /// a member renumbers every member after it. New members belong just before IdLastTMASignal.
+    /// </summary>
+    public enum TmaSignalIds
+    {
+        /// <summary>
+        /// Value 0, so a default-initialised TmaSignalIds is never mistaken for a real signal.
+        /// </summary>
+        IdInvalid,
+        IdCommonTime,                                           // Can be scope-based or experiment-based
+        /// <summary>
+        /// The same measurement appears at several stages, told apart by suffix: raw counts, mV,
+        /// uV, uncalibrated/uncorrected, calibrated, then averaged. The unit is part of the name.
+        /// </summary>
+        IdFepSampleTemperatureAdc_Counts,
+        IdFepSampleTemperatureAdc_mV,
+        IdFepSampleTemperature_uV,
+        IdFepSampleTemperatureUncalUncorr_C,
+        IdFepSampleTemperatureUncal_C,
+        IdFepSampleTemperature_C,
+        IdFepSampleTemperatureAvg_C,
+        IdFepFurnaceTemperatureAdc_Counts,
+        IdFepFurnaceTemperatureAdc_mV,
+        IdFepFurnaceTemperature_uV,
+        IdFepFurnaceTemperatureUncalUncorr_C,
+        IdFepFurnaceTemperatureUncal_C,
+        IdFepFurnaceTemperature_C,
+        IdFepFurnaceTemperatureAvg_C,
+        IdFepHeaterTemperatureAdc_Counts,
+        IdFepHeaterTemperatureAdc_mV,
+        IdFepHeaterTemperature_uV,
+        IdFepHeaterTemperatureUncalUncorr_C,
+        IdFepHeaterTemperatureUncal_C,
+        IdFepHeaterTemperature_C,
+        IdFepHeaterTemperatureAvg_C,
+        IdFepReferenceJunctionAdc_Counts,
+        IdFepReferenceJunctionAdc_mV,
+        IdFepReferenceJunction_uV,
+        IdFepReferenceJunction_C,
+        IdFepInitialLengthUncal_um,
+        IdFepInitialLength_um,
+        IdFepInitialLengthAvg_um,
+        IdFepLvdtReading_counts,
+        IdFepLvdtReading_mv,
+        IdFepDeltaLengthUncalUncorr_um,
+        IdFepDeltaLengthQuartzCorr_um,
+        IdFepDeltaLength_um,
+        IdFepDeltaLengthAvg_um,
+        IdFepCurrentLength_um,
+        IdFepCurrentLengthAvg_um,
+        /// <summary>
+        /// Requested and applied force are separate signals, so a set point and its measured result
+        /// can be recorded side by side.
+        /// </summary>
+        IdFepForceRequested_N,
+        IdFepForceApplied_N,
+        IdFepForceAvg_N,
+        IdFepForceDAC_Counts,
+        IdFepStrain_Percent,
+        IdFepStrainSlope_Percent_Min,
+        IdFepStainSetPoint_Percent,
+        IdFepStress_MPa,
+        IdFepStressSlope_MPa_Min,
+        IdFepSecantModulus_MPa,
+        IdFepTangentModulus_MPa,
+        IdFepRelaxationModulus_MPa,
+        IdFepStiffness_MPa,
+        IdFepCreepCompliance_1_MPa,
+        IdFepRecoveryCompliance_1_MPa,
+        IdFepStrainRecovery_Percent,
+        IdFepPowerRequestedByFEP_W,
+        IdFepSetPointTemperature_C,
+        IdFepProgrammedRate_C_min,
+        IdFepActualRampRate_C_min,
+        IdFepModulatedTemperaturePhase_Rad,
+        IdFepModulatedForcePhase_Rad,
+        /// <summary>
+        /// Is/State members are flags or states carried in the same numeric signal stream as the
+        /// measurements.
+        /// </summary>
+        IdFepIsRamping,
+        IdFepIsTempModulating,
+        IdFepIsCooling,
+        IdFepTempOperatingState,
+        IdFepTemperatureP_Coef,
+        IdFepTemperatureI_Coef,
+        IdFepTemperatureD_Coef,
+        IdFepTemperatureP_Term,
+        IdFepTemperatureI_Term,
+        IdFepTemperatureD_Term,
+        IdSampleGasFlowRate_mLperMin,
+        IdFcmPowerSupplied_W,
+        IdFcmPowerDelivered_W,
+        IdFcmLineFrequency_Hz,
+        IdFcmPowerSupplyPosCurrentRms_A,
+        IdFcmPowerSupplyNegCurrentRms_A,
+        IdFcmFurnaceACurrentRms_A,
+        IdFcmFurnaceBCurrentRms_A,
+        IdFcmPowerSupplyPosVoltageRms_V,
+        IdFcmPowerSupplyNegVoltageRms_V,
+        IdFcmFurnaceAVoltageRms_V,
+        IdFcmFurnaceBVoltageRms_V,
+        IdFcmFurnaceABVoltageRms_V,
+        IdFcmFurnaceImpedance_Ohms,
+        IdFcmFurnaceImpedanceAvg_Ohms,
+        IdModulatedTemperature,
+        IdModulatedAverageTemperature,
+        IdModulatedBaselineSubtractedTemperature,
+        IdModulatedCosine,
+        IdModulatedBaselineSubtractedTemperatureCosine,
+        IdModulatedAverageBaselineSubtractedTemperatureCosine,
+        IdModulatedSine,
+        IdModulatedBaselineSubtractedTemperatureSine,
+        IdModulatedAverageBaselineSubtractedTemperatureSine,
+        IdModulatedTemperatureAmplitude,
+        IdModulatedTemperatureAmplitudeFilt,
+        IdFepForceRequestedModulated_N,
+        IdFepLvdtReading_um,
+        IdFepLvdtMeasurePosition_um,
+        IdFepComplianceCorrection_um,
+        IdFepQuartzCorrection_um,
+        IdFepDeltaLOverLo,
+        IdFcmFanSpeed_Counts,
+        IdFcmFanSpeed_RPM,
+        IdLength_um,
+        IdModulatedLength_um,
+        IdDimensionChange_um,
+        IdModulatedDimensionChange_um,
+        IdModulatedLengthAvg_um,
+        IdModulatedLengthAvgAvg_um,
+        IdDimensionChangeAvg_um,
+        IdDimensionChangeAvgAvg_um,
+        /// <summary>
+        /// Modulated signals come as baseline-subtracted sine and cosine parts plus amplitude and
+        /// phase, each with a filtered variant.
+        /// </summary>
+        IdDTMACosine,
+        IdDTMASine,
+        IdModulatedForceAvg,
+        IdModulatedForceAvgAvg,
+        IdModulatedForceBaselineSubtracted,
+        IdModulatedForceBaselineSubtractedCosine,
+        IdModulatedForceBaselineSubtractedSine,
+        IdModulatedForceAmplitude,
+        IdModulatedForceAmplitudeFilt,
+        IdModulatedForcePhase,
+        IdModulatedForcePhaseFilt,
+        IdModulatedLengthBaselineSubtracted,
+        IdModulatedLengthBaselineSubtractedCosine,
+        IdModulatedLengthBaselineSubtractedSine,
+        IdModulatedLengthAmplitude,
+        IdModulatedLengthAmplitudeFilt,
+        IdModulatedLengthPhase,
+        IdModulatedLengthPhaseFilt,
+        IdModulatedPhaseShift_unc,
+        IdModulatedPhaseShift_cal,
+        IdModulatedLengthAmplitudeFilt_cal,
+        IdModulatedStiffness,
+        IdModulatedStorage_MPa,
+        IdModulatedLoss_MPa,
+        IdModulatedTanDelta,
+        IdModulatedStorageModulus_MPa,
+        IdModulatedLossModulus_MPa,
+        IdMTMAModulatedLength,
+        IdMTMAModulatedAverageLength,
+        IdMTMAModulatedBaselineSubtractedLength,
+        IdMTMAModulatedBaselineSubtractedLengthSine,
+        IdMTMAModulatedBaselineSubtractedLengthCosine,
+        IdMTMAModulatedLengthAmplitude,
+        IdMTMAModulatedAverageBaselineSubtractedLengthCosine,
+        IdMTMAModulatedAverageBaselineSubtractedLengthSine,
+        IdMTMAModulatedLengthAmplitudeFilt,
+        IdMTMAModulatedTemperaturePhase,
+        IdMTMAModulatedLengthPhase,
+        IdMTMAModulatedPhaseDifference,
+        IdMTMAModulatedAlphaReversible,
+        IdMTMAModulatedCycleDelayedTemperature,
+        IdMTMAModulatedCycleDeltaTemperature,
+        IdMTMAModulatedAverageBaselineSubtractedLength,
+        IdMTMAModulatedAlphaTotal,
+        IdMTMAModulatedAlphaNonReversible,
+        IdMTMAModulatedAlpha,
+        IdMTMAModulatedAverageAlpha,
+        IdMTMAModulatedReversibleDimensionChangePerPt,
+        IdMTMAModulatedAverageAverageLength,
+        IdMTMAModulatedReversibleDimensionChange,
+        IdMTMAModulatedNonReversibleDimensionChange,
+        IdModulatedLengthBaselineSubtractedSineAvg,
+        IdModulatedLengthBaselineSubtractedCosineAvg,
+        IdModulatedForceBaselineSubtractedSineAvg,
+        IdModulatedForceBaselineSubtractedCosineAvg,
+        /// <summary>
+        /// Members from here on were appended after the modulated block; keep appending rather than
+        /// inserting, to preserve earlier values.
+        /// </summary>
+        IdFepSampleTemperature_C_RawSignal,
+        IdMTMAModulatedCycleDelayedAvgLength,
+        IdFepCumulativeForceRequested_N,
+        IdModulatedForceFrequency_Hz,       // shows either the measured value or forcing function value in a DMA
+        IdStiffness,
+        IdFepForceRequestedModulated_N_corrected,
+        IdFepDeltaLength_um_without_CTE,
+        IdFepDeltaLengthAvg_um_without_CTE,
+        IdModulatedPhaseShift_unc_filt,
+        IdModulatedPhaseShift_cal_filt,
+        IdModulatedStiffness_filt,
+        IdModulatedStorage_MPa_filt,
+        IdModulatedLoss_MPa_filt,
+        IdModulatedTanDelta_filt,
+        IdMTMAModulatedAlphaTotal_filt,
+        IdMTMAModulatedPhaseDifference_filt,
+        IdModulatedCurrentLengthAvg,
+        IdModulatedCurrentLengthAvgAvg,
+
+        // Humidity Access Signals
+        IdHAStatus,
+        /// <summary>
+        /// Humidity accessory signals follow IdHAStatus in this group.
+        /// </summary>
+        IdHAHumidity,
+        IdHATemperature,
+        IdHAHumiditySetPoint,
+        IdHATemperatureSetPoint,
+
+        /// <summary>
+        /// Sentinel equal to the number of real identifiers: 185 members up to
+        /// IdModulatedCurrentLengthAvgAvg plus 5 humidity members gives 190. It can size arrays
+        /// indexed by signal, so it must stay last.
+        /// </summary>
+        IdLastTMASignal
+    }
+}
