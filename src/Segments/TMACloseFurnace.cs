@@ -25,7 +25,7 @@ namespace CalroVex.InstrumentMercuryTypesTma.Segments
         public TMACloseFurnace()
             : base(0x30040)
         {
-            Name = "TMAOpenFurnace";
+            Name = "TMACloseFurnace";
             // The display name comes from localized resources, while Name stays a fixed string.
             UserName = Resources.CloseFurnace;
         }

@@ -33,7 +33,7 @@ namespace CalroVex.InstrumentMercuryTypesTma.Segments
         public TMADisplaceRecover()
             : base(0x30049)
         {
-            Name = "TMADisplaceRcover";
+            Name = "TMADisplaceRecover";
             UserName = Resources.DisplaceRecover;
         }
 

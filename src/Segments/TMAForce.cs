@@ -30,7 +30,7 @@ namespace CalroVex.InstrumentMercuryTypesTma.Segments
         public TMAForce()
             : base(0x30042)
         {
-            Name = "TMAForce";
+            Name = "TMAForceSegment";
             UserName = Resources.Force;
         }
 

@@ -26,7 +26,7 @@ namespace CalroVex.InstrumentMercuryTypesTma.Segments
         public TMAGDMDefaults()
             : base(0x30041)
         {
-            Name = "TMAOpenFurnace";
+            Name = "TMAGDMDefaultsSegment";
             // The display name is localized, while Name is a fixed string.
             UserName = Resources.GDMDefaults;
         }

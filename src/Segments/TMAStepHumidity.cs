@@ -84,7 +84,7 @@ namespace CalroVex.InstrumentMercuryTypesTma.Segments
                         return FinalHumidity;
                 }
                 throw new ArgumentException(
-                    string.Format("MercuryStepSegment unknown parm:{0}", index));
+                    string.Format("{0} unknown parm:{1}", Name, index));
             }
         }
 
