@@ -112,6 +112,9 @@ namespace CalroVex.InstrumentMercuryTypesTma
                 writer.Write(SlopeSpecUpperRange);
                 writer.Write(AutoCellConstantLowerRange);
                 writer.Write(AutoCellConstantUpperRange);
+                writer.Write(Weight0);
+                writer.Write(Weight1);
+                writer.Write(Weight2);
             }
             
             public override string ToString()

@@ -25,8 +25,9 @@ namespace CalroVex.InstrumentMercuryTypesTma.Actions.Commands.FEP
             // one that does not throws InvalidCastException.
             this.TimeApplied = ((ISupportTimeApplied)response).TimeApplied;
 
-            // Only the three regression coefficients come from the calibration; AutoCellConstant,
-            // ProbeCompliance and ProbeType keep their current values.
+            this.AutoCellConstant = cal.AutoCellConstant;
+            this.ProbeCompliance = cal.ProbeCompliance;
+            this.ProbeType = (int)cal.ProbeType;
             this.RegressionCoeff1 = cal.Coeff1;
             this.RegressionCoeff2 = cal.Coeff2;
             this.RegressionCoeff3 = cal.Coeff3;
@@ -37,6 +38,10 @@ namespace CalroVex.InstrumentMercuryTypesTma.Actions.Commands.FEP
         public TmaCmdSetProbeCal(IMercuryCalibration response = null)
           : base(100737050u, InstrumentCommandType.Write, "TmaCmdSetProbeCal")
         {
+            if (response != null)
+            {
+                InitWithCalibration(response);
+            }
         }
 
         /// <summary>Gets or sets the GUID.</summary>
@@ -75,15 +80,13 @@ namespace CalroVex.InstrumentMercuryTypesTma.Actions.Commands.FEP
         public override void ReadFromBinary(BinaryReader reader, int instrumentVersion)
         {
             base.ReadFromBinary(reader, instrumentVersion);
-            // Field order must mirror WriteToBinary: 16-byte GUID, 8-byte time, two singles, an
+            // Field order must mirror WriteToBinary: 16-byte GUID, 8-byte time, two doubles, an
             // int, then three doubles.
             this.GUID = new Guid(reader.ReadBytes(16));
             this.TimeApplied = DateTime.FromBinary(reader.ReadInt64());
 
-            // The two constants are stored as double but read as 4-byte singles, so a round trip
-            // keeps only single precision.
-            this.AutoCellConstant = reader.ReadSingle();
-            this.ProbeCompliance = reader.ReadSingle();
+            this.AutoCellConstant = reader.ReadDouble();
+            this.ProbeCompliance = reader.ReadDouble();
             this.ProbeType = reader.ReadInt32();
 
             this.RegressionCoeff1 = reader.ReadDouble();
@@ -101,8 +104,7 @@ namespace CalroVex.InstrumentMercuryTypesTma.Actions.Commands.FEP
             writer.Write(this.GUID.ToByteArray());
             writer.Write(this.TimeApplied.ToBinary());
 
-            // Each double is written as 8 bytes, whereas ReadFromBinary reads these two fields as
-            // 4-byte singles.
+            // Each double is written as 8 bytes, as ReadFromBinary reads them.
             writer.Write(this.AutoCellConstant);
             writer.Write(this.ProbeCompliance);
             writer.Write(this.ProbeType);

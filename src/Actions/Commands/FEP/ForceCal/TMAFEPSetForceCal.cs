@@ -14,13 +14,15 @@ namespace CalroVex.InstrumentMercuryTypesTma.Actions.Commands.FEP.ForceCal
     public class TMAFEPSetForceCal : MercuryCommand, IMercuryCalibrationCommand, ISupportTimeApplied
     {
         /// <summary>
-        /// The response argument is not used here. InitWithCalibration has to be called to fill the
-        /// fields.
+        /// A response, when given, fills the fields through InitWithCalibration.
         /// </summary>
         public TMAFEPSetForceCal(IMercuryCalibration response = null)
             : base(MercuryCommandCodes.TMA_FEP_SET_FORCE_CAL, InstrumentCommandType.SET, "TMAFEPSetForceCal")
         {
-
+            if (response != null)
+            {
+                InitWithCalibration(response);
+            }
         }
 
         #region IMercuryCalibrationCommand Members

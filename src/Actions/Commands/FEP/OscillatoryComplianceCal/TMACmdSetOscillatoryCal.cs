@@ -41,7 +41,10 @@ namespace CalroVex.InstrumentMercuryTypesTma.Actions.Commands.FEP.OscillatoryCom
         public TMACmdSetOscillatoryCal(IMercuryCalibration response = null)
 			: base(100737067, InstrumentCommandType.NotLoggedImmediateAction, "TMACmdSetOscillatoryCal")
 		{
-
+			if (response != null)
+			{
+				InitWithCalibration(response);
+			}
 		}
 
         /// <summary>
