@@ -271,31 +271,33 @@ namespace CalroVex.MercuryDeviceSupport
         {
             base.ReadFromBinary(reader, instrumentVersion);
             var count = reader.ReadUInt32();
+            var segmentTypes = SegmentTypesById();
             _segments.Clear();
             for (int i = 0; i < count; i++)
             {
                 var id = reader.ReadUInt32();
                 // The segment reads its own id again.
                 reader.BaseStream.Seek(-sizeof(uint), SeekOrigin.Current);
-                var segment = CreateSegment(id);
+                if (!segmentTypes.TryGetValue(id, out var segmentType))
+                {
+                    throw new InvalidDataException(string.Format("Unknown segment id 0x{0:X}", id));
+                }
+                var segment = (InstrumentItemSegment)Activator.CreateInstance(segmentType);
                 segment.ReadFromBinary(reader, instrumentVersion);
                 _segments.Add(segment);
             }
         }
 
-        private static InstrumentItemSegment CreateSegment(uint id)
+        /// <summary>Every loaded InstrumentItemSegment class, by the segment id it carries.</summary>
+        private static Dictionary<uint, Type> SegmentTypesById()
         {
-            var segments = AppDomain.CurrentDomain.GetAssemblies()
+            return AppDomain.CurrentDomain.GetAssemblies()
                 .Where(assembly => !assembly.IsDynamic)
                 .SelectMany(assembly => assembly.GetExportedTypes())
                 .Where(type => type.IsSubclassOf(typeof(InstrumentItemSegment)) && !type.IsAbstract && type.GetConstructor(Type.EmptyTypes) != null)
-                .Select(type => (InstrumentItemSegment)Activator.CreateInstance(type));
-            var found = segments.FirstOrDefault(segment => segment.Id == id);
-            if (found == null)
-            {
-                throw new InvalidDataException(string.Format("Unknown segment id 0x{0:X}", id));
-            }
-            return found;
+                .Select(type => (InstrumentItemSegment)Activator.CreateInstance(type))
+                .GroupBy(segment => segment.Id)
+                .ToDictionary(group => group.Key, group => group.First().GetType());
         }
 
         public override void CopyFrom(object o)
