@@ -88,11 +88,8 @@ namespace CalroVex.MercuryDeviceSupport
         public virtual void CopyFrom(object o)
         {
             CheckParameter.ForNull(o);
-            var src = o as MercuryCommand;
-            CheckParameter.ForAsFailure(src);
-            Id = src.Id;
-            Name = src.Name;
-            CommandType = src.CommandType;
+            // Id, Name and CommandType belong to the class and are set by its constructor.
+            CheckParameter.ForAsFailure(o as MercuryCommand);
         }
 
         public abstract object Clone();

@@ -52,6 +52,18 @@ namespace CalroVex.InstrumentMercuryTypesTma.Tests
             Assert.Equal((0x6010002u, nameof(TMACmdModifyProcedureCommand)), (clone.Id, clone.Name));
             Assert.Equal(modify.ProcedureGuid, clone.ProcedureGuid);
             Assert.IsType<TMAProbeDown>(Assert.Single(clone));
+
+            // A method read back and copied into a Modify command goes out as a Modify.
+            var procedure = new TMACmdSetProcedureAction();
+            procedure.Add(new TMAProbeUp());
+            var bytes = new MemoryStream();
+            procedure.WriteToBinary(new BinaryWriter(bytes), 1);
+            var readBack = new TMACmdGetProcedureAction();
+            readBack.ReadFromBinary(new BinaryReader(new MemoryStream(bytes.ToArray())), 1);
+            var changed = new TMACmdModifyProcedureCommand();
+            changed.CopyFrom(readBack);
+            Assert.Equal((0x6010002u, nameof(TMACmdModifyProcedureCommand)), (changed.Id, changed.Name));
+            Assert.IsType<TMAProbeUp>(Assert.Single(changed));
         }
 
         [Fact]
