@@ -131,7 +131,7 @@ namespace CalroVex.InstrumentMercuryTypesTma
         /// <summary>
         /// TMA Get modify procedure action.
         /// </summary>
-        public const UInt32 TMACmdGetModifyProcedureCommand = 6291458u;
+        public const UInt32 TMACmdGetModifyProcedureCommand = 100663298u;
 
         /// <summary>
         /// TMA set Preferences.
@@ -153,7 +153,7 @@ namespace CalroVex.InstrumentMercuryTypesTma
         /// <summary>
         /// TMA Get MCA Cooler Command
         /// </summary>
-        public const UInt32 TmaCmdGetMCACoolerCommand = 100728836u;
+        public const UInt32 TmaCmdGetMCACoolerCommand = 100663300u;
 
         /// <summary>
         /// TMA Get EnhancedModeEnableCommand

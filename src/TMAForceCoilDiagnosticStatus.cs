@@ -20,10 +20,10 @@ namespace CalroVex.InstrumentMercuryTypesTma
 
 
             /// <summary>
-            /// The name passed to the base and the CheckParameter labels use the coil calibration
-            /// text, while the message number is its own.
+            /// The name passed to the base and the message number are its own, while the
+            /// CheckParameter labels use the coil calibration text.
             /// </summary>
-            public TMAForceCoilDiagnosticStatus() : base(100802563u, "TMAForceCoilCalibrationStatus")
+            public TMAForceCoilDiagnosticStatus() : base(100802563u, "TMAForceCoilDiagnosticStatus")
             {
             }
 

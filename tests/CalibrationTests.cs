@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using CalroVex.InstrumentMercuryTypesTma.Actions.Commands.FEP;
 using CalroVex.InstrumentMercuryTypesTma.Actions.Commands.FEP.CTECal;
@@ -45,6 +46,19 @@ namespace CalroVex.InstrumentMercuryTypesTma.Tests
 
             Assert.Throws<ArgumentException>(() => new TmaCmdSetTempCal(room));
             Assert.Throws<ArgumentException>(() => new TmaCmdSinglePointTempCal(stored));
+
+            // Two commands built from one calibration share its table: a copy between them keeps it.
+            var copy = new TmaCmdSetTempCal(stored);
+            copy.CopyFrom(new TmaCmdSetTempCal(stored));
+            Assert.Equal((3, 3), (copy.TemperatureTableList.Count, stored.TemperatureTableList.Count));
+            Assert.Equal(stored.GUID, new TmaCmdSetTempCalResponse { GUID = stored.GUID }.GUID);
+
+            // Version 0 carries no time stamp; an empty GUID carries no temperatures.
+            var oldBytes = Wire.Bytes(writer => room.WriteToBinary(writer, 0));
+            var oldBack = new TmaCmdGetSinglePointTempCalResponse();
+            oldBack.ReadFromBinary(new System.IO.BinaryReader(new System.IO.MemoryStream(oldBytes)), 0);
+            Assert.Equal((room.GUID, 23.5f, 3f), (oldBack.GUID, oldBack.ObservedTemp, oldBack.SampleTempCorr));
+            Assert.Equal(8 + 16, Wire.Of(new TmaCmdGetSinglePointTempCalResponse { ObservedTemp = 23.5f }).Length);
         }
 
         [Fact]
@@ -61,6 +75,9 @@ namespace CalroVex.InstrumentMercuryTypesTma.Tests
             var readBack = Wire.Read(new TMAFEPGetForceCalResponse(), bytes);
             Assert.Equal((stored.GUID, Applied, 3f, 9d, 14d), (readBack.GUID, readBack.TimeApplied, readBack.Weight3, readBack.A3, readBack.autoCellConstant));
             Assert.Equal(bytes, Wire.Of(readBack));
+            Assert.Equal(bytes, Wire.Of(new TMAFEPSetForceCal(stored).Clone()));
+            var startClone = (TmaFEPStartForceCal)start.Clone();
+            Assert.Equal((start.GUID, 50f, 100f), (startClone.GUID, startClone.Weight1, startClone.Weight2));
             Assert.Throws<ArgumentException>(() => new TMAFEPSetForceCal(new TMACmdGetPhaseCalResponse()));
 
             var statusBytes = Wire.Bytes(w =>
@@ -116,12 +133,15 @@ namespace CalroVex.InstrumentMercuryTypesTma.Tests
             Assert.Equal((stored.GUID, Applied, 1.5, 0.25, (ProbeTypeEnum)2, 3d, 4d, 5d), (response.GUID, response.TimeApplied, response.AutoCellConstant, response.ProbeCompliance, response.ProbeType, response.Coeff1, response.Coeff2, response.Coeff3));
             var command = Wire.Read(new TmaCmdSetProbeCal(), bytes);
             Assert.Equal((1.5, 0.25, 2, 3d, 4d, 5d), (command.AutoCellConstant, command.ProbeCompliance, command.ProbeType, command.RegressionCoeff1, command.RegressionCoeff2, command.RegressionCoeff3));
+            Assert.Equal(bytes, Wire.Of(command.Clone()));
             Assert.Throws<ArgumentException>(() => new TmaCmdSetProbeCal(new TMACmdGetPhaseCalResponse()));
 
             var start = new TmaCmdStartProbeCal { ProbeType = 1, FFGaugeBlockLength = 7.5, DoAutoOffsetCalculation = 1 };
             var startBytes = Wire.Of(start);
             var started = Wire.Read(new TmaCmdGetStartProbeCalResponse(), startBytes);
             Assert.Equal((start.GUID, 1, 7.5, 1u), (started.GUID, started.ProbeType, started.FFGaugeBlockLength, started.DoAutoOffsetCalculation));
+            var startClone = (TmaCmdStartProbeCal)start.Clone();
+            Assert.Equal((start.GUID, 1, 7.5, 1u), (startClone.GUID, startClone.ProbeType, startClone.FFGaugeBlockLength, startClone.DoAutoOffsetCalculation));
             Assert.Empty(Wire.Of(new TmaCmdContinueProbeCal()));
 
             var probeType = Wire.Read(new TmaCmdGetProbeTypeResponse(), Wire.Of(new TmaCmdSetProbeType { ProbeType = (ProbeTypeEnum)2 }));
@@ -133,15 +153,17 @@ namespace CalroVex.InstrumentMercuryTypesTma.Tests
         public void PhaseAndStageMotorCalibrationsAreWrittenBackFromTheirResponses()
         {
             var phase = new TMACmdGetPhaseCalResponse { GUID = Guid.NewGuid(), TimeApplied = Applied, CalCoeff1 = 1, CalCoeff2 = 2, CalCoeff3 = 3 };
-            var phaseBack = Wire.Read(new TMACmdGetPhaseCalResponse(), Wire.Of(new TMACmdSetPhaseCal(phase)));
+            var phaseBack = Wire.Read(new TMACmdGetPhaseCalResponse(), Wire.Of(new TMACmdSetPhaseCal(phase).Clone()));
             Assert.Equal((phase.GUID, Applied, 1d, 2d, 3d), (phaseBack.GUID, phaseBack.TimeApplied, phaseBack.CalCoeff1, phaseBack.CalCoeff2, phaseBack.CalCoeff3));
             var start = new TMACmdStartPhaseCal(phase) { CalCoeff1 = 4, CalCoeff2 = 5, CalCoeff3 = 6 };
             var started = Wire.Read(new TMACmdStartPhaseCal(), Wire.Of(start));
             Assert.Equal((start.GUID, 4d, 6d), (started.GUID, started.CalCoeff1, started.CalCoeff3));
+            var startClone = (TMACmdStartPhaseCal)start.Clone();
+            Assert.Equal((start.GUID, 4d, 6d), (startClone.GUID, startClone.CalCoeff1, startClone.CalCoeff3));
             Assert.Throws<ArgumentException>(() => new TMACmdSetPhaseCal(new TMACmdGetOscillatoryCalResponse()));
 
             var stage = new TmaCmdGetStageMotorCalResponse { GUID = Guid.NewGuid(), TimeApplied = Applied, Slope = 1.25, Offset = -0.5, Length1 = 1001, Length2 = 12701, Length3 = 25401, ScaleFactor = 2541 };
-            var stageBack = Wire.Read(new TmaCmdGetStageMotorCalResponse(), Wire.Of(new TMACmdSetStageMotorCal(stage)));
+            var stageBack = Wire.Read(new TmaCmdGetStageMotorCalResponse(), Wire.Of(new TMACmdSetStageMotorCal(stage).Clone()));
             Assert.Equal((stage.GUID, Applied), (stageBack.GUID, stageBack.TimeApplied));
             Assert.True(stageBack.InstPropertiesEqual(stage));
             var imported = new TmaCmdGetStageMotorCalResponse();
@@ -151,6 +173,23 @@ namespace CalroVex.InstrumentMercuryTypesTma.Tests
             imported.Length2 = 12702;
             Assert.False(imported.InstPropertiesEqual(stage));
             Assert.False(imported.ReadCsv("Slope,not a number"));
+
+            // An afternoon time, and a decimal comma, come back whole.
+            var culture = CultureInfo.CurrentCulture;
+            try
+            {
+                stage.TimeApplied = Applied.AddHours(12);
+                CultureInfo.CurrentCulture = new CultureInfo("en-US");
+                Assert.True(imported.ReadCsv(stage.GetCsvContents()));
+                Assert.Equal(stage.TimeApplied, imported.TimeApplied);
+                CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+                Assert.True(imported.ReadCsv(stage.GetCsvContents()));
+                Assert.Equal((1.25, -0.5, stage.TimeApplied), (imported.Slope, imported.Offset, imported.TimeApplied));
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
 
             var status = Wire.Read(new TMAPhaseCalStatus(), Wire.Bytes(w => { w.Write(3); w.Write(42u); }));
             var reply = Wire.Read(new TMAGetPhaseCalStatusResponse(), Wire.Bytes(w => { w.Write(3); w.Write(42u); }));
@@ -167,6 +206,11 @@ namespace CalroVex.InstrumentMercuryTypesTma.Tests
             var start = new TMACmdStartOscillatoryCal(stored);
             var started = Wire.Read(new TMACmdStartOscillatoryCal(), Wire.Of(start));
             Assert.Equal((start.GUID, start.CalCoeff2), (started.GUID, started.CalCoeff2));
+            start.CalCoeff2 = 7.5;
+            var startClone = (TMACmdStartOscillatoryCal)start.Clone();
+            Assert.Equal((start.GUID, 7.5), (startClone.GUID, startClone.CalCoeff2));
+            var set = new TMACmdSetOscillatoryCal(stored);
+            Assert.Equal(Wire.Of(set), Wire.Of(set.Clone()));
             Assert.Throws<ArgumentException>(() => new TMACmdSetOscillatoryCal(new TMACmdGetPhaseCalResponse()));
 
             var status = Wire.Read(new TMAOscillatoryComplianceCalStatus(), BitConverter.GetBytes(4));
@@ -183,6 +227,8 @@ namespace CalroVex.InstrumentMercuryTypesTma.Tests
             var mtma = Wire.Read(new TmaCmdGetMTMACTECalConstantResponse(), Wire.Of(new TmaCmdSetMTMACTECalConstant { GUID = Guid.NewGuid(), TimeApplied = Applied, MTMACTEConstant = 2.5e-6 }));
             Assert.Equal((Applied, 2.5e-6), (mtma.TimeApplied, mtma.MTMACTEConstant));
             Assert.Equal(mtma.MTMACTEConstant, new TmaCmdSetMTMACTECalConstant(mtma).MTMACTEConstant);
+            var mtmaSet = Wire.Read(new TmaCmdSetMTMACTECalConstant(), Wire.Of(new TmaCmdSetMTMACTECalConstant(mtma)));
+            Assert.Equal((mtma.GUID, Applied, 2.5e-6), (mtmaSet.GUID, mtmaSet.TimeApplied, mtmaSet.MTMACTEConstant));
             Assert.Throws<ArgumentException>(() => new TmaCmdSetMTMACTECalConstant(cte));
         }
 
@@ -194,8 +240,12 @@ namespace CalroVex.InstrumentMercuryTypesTma.Tests
             Assert.Equal((guid, Applied, 2.5), (range.GUID, range.TimeApplied, range.ScaleFactor));
             var electronic = Wire.Read(new TmaCmdGetElectronicCalibrationResponse(), Wire.Bytes(w => { w.Write(Applied.ToBinary()); w.Write(guid.ToByteArray()); w.Write(1f); w.Write(2f); w.Write(3f); }));
             Assert.Equal((guid, Applied, 1f, 2f, 3f), (electronic.GUID, electronic.TimeApplied, electronic.FurnaceBias, electronic.HeaterBias, electronic.SampleBias));
+            var electronicClone = (TmaCmdGetElectronicCalibrationResponse)electronic.Clone();
+            Assert.Equal((guid, Applied, 3f), (electronicClone.GUID, electronicClone.TimeApplied, electronicClone.SampleBias));
             var offset = Wire.Read(new TmaCmdGetFilmFiberOffsetResponse(), Wire.Bytes(w => { w.Write(guid.ToByteArray()); w.Write(Applied.ToBinary()); w.Write(-0.75); }));
             Assert.Equal((guid, Applied, -0.75), (offset.GUID, offset.TimeApplied, offset.OffsetValue));
+            var offsetClone = (TmaCmdGetFilmFiberOffsetResponse)offset.Clone();
+            Assert.Equal((guid, Applied, -0.75), (offsetClone.GUID, offsetClone.TimeApplied, offsetClone.OffsetValue));
             Assert.Equal(1.5, Wire.Read(new TmaCmdGetGeometryFactorResponse(), BitConverter.GetBytes(1.5)).GeometryFactor);
             Assert.Equal(2.5, Wire.Read(new TmaCmdGetStressFactorResponse(), BitConverter.GetBytes(2.5)).StressFactor);
             Assert.Equal(3.5, Wire.Read(new TmaCmdGetStrainFactorResponse(), BitConverter.GetBytes(3.5)).StrainFactor);

@@ -90,6 +90,11 @@ namespace CalroVex.InstrumentMercuryTypesTma.Tests
             var errors = Wire.Read(new TmaCmdGetActiveErrorsResponse(null), reply);
             Assert.Equal(new[] { (101u, "Furnace over temperature"), (202u, "Probe stalled") }, errors.Errors.Select(error => (error.ErrorNumber, error.Text)));
             Assert.Empty(Wire.Read(new TmaCmdGetActiveErrorsResponse(null), new byte[0]).Errors);
+            var afterHeader = new System.IO.BinaryReader(new System.IO.MemoryStream(new byte[4]));
+            afterHeader.ReadUInt32();
+            var none = new TmaCmdGetActiveErrorsResponse(null);
+            none.ReadFromBinary(afterHeader, Wire.Version);
+            Assert.Empty(none.Errors);
 
             var clone = (TmaCmdGetActiveErrorsResponse)errors.Clone();
             Assert.Equal(errors.Errors.Select(error => error.Text), clone.Errors.Select(error => error.Text));
@@ -101,6 +106,8 @@ namespace CalroVex.InstrumentMercuryTypesTma.Tests
         public void ControllerSettingsAreReadBack()
         {
             Assert.Equal(1u, Wire.Read(new TmaCmdGetMCACoolerCommandResponse(), Wire.Of(new TmaCmdSetMCACoolerCommand { McaCoolerState = 1 })).McaCoolerState);
+            Assert.Equal(TMACommsSubCommandId.TmaCmdGetMCACoolerCommand, new TmaCmdGetMCACoolerCommand().Id);
+            Assert.NotEqual(new TmaCmdSetMCACoolerCommand().Id, new TmaCmdGetMCACoolerCommand().Id);
             Assert.Equal(0.35f, Wire.Read(new TmaCmdGetPreferencesCommandResponse(), Wire.Of(new TmaCmdSetPreferencesCommand { PoissanRation = 0.35f })).PoissonRatio);
             var accessory = Wire.Read(new TmaCmdGetAccessoryCommandRespnse(), Wire.Bytes(w => Array.ForEach(new uint[] { 1, 0, 2 }, w.Write)));
             Assert.Equal((1u, 0u, 2u), (accessory.AirCoolState, accessory.Event1State, accessory.Event2State));

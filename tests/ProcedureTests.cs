@@ -69,10 +69,11 @@ namespace CalroVex.InstrumentMercuryTypesTma.Tests
         [Fact]
         public void ProcedureResponseDecodesItsReply()
         {
+            var id = Guid.NewGuid();
             var bytes = new MemoryStream();
             var writer = new BinaryWriter(bytes);
-            writer.Write(84u);      // setup length
-            writer.Write(3.0f);     // procedure id
+            writer.Write(96u);      // setup length
+            writer.Write(id.ToByteArray());
             writer.Write(1u);       // sample shape
             writer.Write(new[] { 1.5f, 2.5f, 3.5f }.SelectMany(BitConverter.GetBytes).ToArray());
             writer.Write(4u);       // procedure mode
@@ -92,10 +93,18 @@ namespace CalroVex.InstrumentMercuryTypesTma.Tests
             var response = new TMACmdGetProcedureResponse();
             response.ReadFromBinary(new BinaryReader(new MemoryStream(bytes.ToArray())), 1);
 
-            Assert.Equal((84u, 3.0f, 1u, 3.5f, 4u, 5u, 6.5f, true), (response.SetupLength, response.ProcedureID, response.SampleShape, response.SampleSizeParam3, response.ProcedureMode, response.ProcedureMethod, response.MethodParameter, response.UsePostTestTempWindow));
+            Assert.Equal((96u, id, 1u, 3.5f, 4u, 5u, 6.5f, true), (response.SetupLength, response.ProcedureID, response.SampleShape, response.SampleSizeParam3, response.ProcedureMode, response.ProcedureMethod, response.MethodParameter, response.UsePostTestTempWindow));
             Assert.Equal((30f, 1u, 0u, 40f, 50f, 1u, 0.1f, 0.3f, 1u), (response.MaxPostTestTempWindowVal, response.PostTestOpenFurnace, response.PostTestProbeUp, response.MinPostTestProbeUpTempVal, response.MaxPostTestProbeUpTempVal, response.AirCoolEnable, response.PreLoadForce, response.StaticTrayWeight, response.UseDefaultPreloadForce));
             var clone = (TMACmdGetProcedureResponse)response.Clone();
             Assert.Equal((response.SampleSizeParam1, response.AirCoolEnable), (clone.SampleSizeParam1, clone.AirCoolEnable));
+
+            // The setup section as the Set command writes it decodes field for field.
+            var setup = new TMASetupSectionData { SampleShape = 3, PreLoadForce = 0.4f, UseDefaultPreloadForce = false };
+            var sectionBytes = new MemoryStream();
+            setup.WriteToBinary(new BinaryWriter(sectionBytes), 1);
+            var fromSection = new TMACmdGetProcedureResponse();
+            fromSection.ReadFromBinary(new BinaryReader(new MemoryStream(sectionBytes.ToArray())), 1);
+            Assert.Equal((96u, setup.ProcedureID, 3u, 21f, 0.4f, 0u), (fromSection.SetupLength, fromSection.ProcedureID, fromSection.SampleShape, fromSection.MinPostTestTempWindowVal, fromSection.PreLoadForce, fromSection.UseDefaultPreloadForce));
         }
     }
 }

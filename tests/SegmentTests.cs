@@ -31,6 +31,7 @@ namespace CalroVex.InstrumentMercuryTypesTma.Tests
 
                 var bytes = new MemoryStream();
                 segment.WriteToBinary(new BinaryWriter(bytes), 1);
+                Assert.Equal(bytes.Length, segment.Length);
                 var readBack = (InstrumentItemSegment)Activator.CreateInstance(type);
                 readBack.ReadFromBinary(new BinaryReader(new MemoryStream(bytes.ToArray())), 1);
                 var clone = (InstrumentItemSegment)segment.Clone();

@@ -13,7 +13,7 @@ namespace CalroVex.InstrumentMercuryTypesTma.Segments
     /// </summary>
     public class TMAAirCoolEnableSegment : InstrumentItemSegment
     {
-        private const int _length = 4;
+        private const int _length = 8;
 
         public override int Length
         {

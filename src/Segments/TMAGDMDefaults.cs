@@ -11,7 +11,7 @@ namespace CalroVex.InstrumentMercuryTypesTma.Segments
     /// </summary>
     public class TMAGDMDefaults : InstrumentItemSegment
     {
-        private const int _length = 4;
+        private const int _length = 0;
 
         public override int Length
         {

@@ -14,7 +14,7 @@ namespace CalroVex.InstrumentMercuryTypesTma.Segments
     /// </summary>
     public class TMARampDisplacement : InstrumentItemSegment
     {
-        private const int _length = 4;
+        private const int _length = 8;
 
         public override int Length
         {

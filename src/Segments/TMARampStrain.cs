@@ -16,7 +16,7 @@ namespace CalroVex.InstrumentMercuryTypesTma.Segments
     /// </summary>
     public class TMARampStrain : InstrumentItemSegment
     {
-        const int _length = sizeof(Single);
+        const int _length = sizeof(Single) + sizeof(Single);
 
         public override int Length { get { return base.Length + _length; } }
 

@@ -91,7 +91,7 @@ namespace CalroVex.InstrumentMercuryTypesTma.Actions.Commands.CORTEX
         /// <summary>
         /// Constructor for TmaCmdGetMCACoolerCommand
         /// </summary>
-        public TmaCmdGetMCACoolerCommand() : base(0x6010004, InstrumentCommandType.Get, nameof(TmaCmdGetMCACoolerCommand))
+        public TmaCmdGetMCACoolerCommand() : base(0x6000004, InstrumentCommandType.Get, nameof(TmaCmdGetMCACoolerCommand))
         {
         }
 

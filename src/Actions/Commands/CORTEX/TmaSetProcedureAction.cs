@@ -477,7 +477,7 @@ namespace CalroVex.InstrumentMercuryTypesTma.Actions.Commands.CORTEX
         /// <summary>
         /// Proc ID 
         /// </summary>
-        public float ProcedureID { get; set; }
+        public Guid ProcedureID { get; set; }
 
         /// <summary>
         /// sample shape
@@ -585,9 +585,8 @@ namespace CalroVex.InstrumentMercuryTypesTma.Actions.Commands.CORTEX
         public override void ReadFromBinary(BinaryReader reader, int instrumentVersion)
         {
             SetupLength = reader.ReadUInt32();
-            // This id is read as a single 4-byte float, while the setup section writes it as a
-            // 16-byte guid, so the two layouts differ in size from this field onward.
-            ProcedureID = reader.ReadSingle();
+            // The id is a 16-byte guid, as the setup section writes it.
+            ProcedureID = new Guid(reader.ReadBytes(16));
             SampleShape = reader.ReadUInt32();
             SampleSizeParam1 = reader.ReadSingle();
             SampleSizeParam2 = reader.ReadSingle();

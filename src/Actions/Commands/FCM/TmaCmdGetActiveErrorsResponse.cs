@@ -42,9 +42,8 @@ namespace CalroVex.InstrumentMercuryTypesTma.Actions.Commands.FCM
         public override void ReadFromBinary(BinaryReader reader, int instrumentVersion)
         {
             base.ReadFromBinary(reader, instrumentVersion);
-            // An empty stream means there are no errors, so the list stays empty. The test uses
-            // the total length of the stream, not the bytes that remain after the header.
-            if (reader.BaseStream.Length == 0)
+            // No bytes left after the header means there are no errors, so the list stays empty.
+            if (reader.BaseStream.Position == reader.BaseStream.Length)
             {
                 return;
             }
@@ -71,8 +70,8 @@ namespace CalroVex.InstrumentMercuryTypesTma.Actions.Commands.FCM
         #region IDeepCopyableFrom Members
 
         /// <summary>
-        /// The list is cloned through its Clone extension, and that result replaces the cleared
-        /// list.
+        /// The list is cloned through its Clone extension, and that result replaces the list, so a
+        /// list this response shares is left as it is.
         /// </summary>
         public override void CopyFrom(object o)
         {
@@ -84,7 +83,6 @@ namespace CalroVex.InstrumentMercuryTypesTma.Actions.Commands.FCM
 
             CheckParameter.ForAsFailure(cmd, null);
 
-            Errors.Clear();
             Errors = cmd.Errors.Clone() as List<MercurySyslogNotificationStatus>;
         }
 

@@ -84,7 +84,8 @@ namespace CalroVex.InstrumentMercuryTypesTma.Actions.Commands.FEP
             CheckParameter.ForNull(o);
             var other = o as TmaCmdGetElectronicCalibrationResponse; CheckParameter.ForAsFailure(other);
 
-            // Only the three bias values are assigned here.
+            GUID = other.GUID;
+            TimeApplied = other.TimeApplied;
             FurnaceBias = other.FurnaceBias;
             HeaterBias = other.HeaterBias;
             SampleBias = other.SampleBias;

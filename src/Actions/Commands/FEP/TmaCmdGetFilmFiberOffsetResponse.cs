@@ -69,7 +69,8 @@ namespace CalroVex.InstrumentMercuryTypesTma.Actions.Commands.FEP
 
             CheckParameter.ForNull(o);
             var other = o as TmaCmdGetFilmFiberOffsetResponse; CheckParameter.ForAsFailure(other);
-            // Only OffsetValue is assigned here.
+            GUID = other.GUID;
+            TimeApplied = other.TimeApplied;
             OffsetValue = other.OffsetValue;
         }
 

@@ -46,11 +46,14 @@ namespace CalroVex.InstrumentMercuryTypesTma.Actions.Commands.FEP
 
     /// <summary>
     /// Reads the base fields neither first nor at all; the payload starts directly with the time
-    /// stamp.
+    /// stamp, which versions below 1 do not carry.
     /// </summary>
     public override void ReadFromBinary(BinaryReader reader, int instrumentVersion)
     {
-      TimeApplied = DateTime.FromBinary(reader.ReadInt64());
+      if (instrumentVersion >= 1)
+      {
+        TimeApplied = DateTime.FromBinary(reader.ReadInt64());
+      }
       GUID = new Guid(reader.ReadBytes(16));
       // An empty GUID means the device holds no calibration, and the four temperature values are
       // then absent from the stream, so reading stops here and they keep their previous values.
@@ -68,13 +71,19 @@ namespace CalroVex.InstrumentMercuryTypesTma.Actions.Commands.FEP
 
     public override void WriteToBinary(BinaryWriter writer, int instrumentVersion)
     {
-      // Versions below 1 carry no time stamp, so the written layout is 8 bytes shorter;
-      // ReadFromBinary always expects the time stamp first.
+      // Versions below 1 carry no time stamp, so the written layout is 8 bytes shorter, as
+      // ReadFromBinary expects.
       if (instrumentVersion >= 1)
       {
         writer.Write(TimeApplied.ToBinary());
       }
       writer.Write(GUID.ToByteArray());
+      // An empty GUID means no calibration, and the temperatures are then absent, as ReadFromBinary
+      // expects.
+      if (GUID.Equals(Guid.Empty))
+      {
+        return;
+      }
       writer.Write(ObservedTemp);
       writer.Write(FurnaceTempCorr);
       writer.Write(HeaterTempCorr);

@@ -75,6 +75,12 @@ namespace CalroVex.InstrumentMercuryTypesTma.Actions.Commands.FEP
             base.WriteToBinary(writer, instrumentVersion);
             writer.Write(this.TimeApplied.ToBinary());
             writer.Write(this.GUID.ToByteArray());
+            // An empty GUID means no calibration, so the point count and points are not written,
+            // as ReadFromBinary expects.
+            if (this.GUID == Guid.Empty)
+            {
+                return;
+            }
 
             // Unlike TmaCmdSetTempCal, this neither sorts nor pads to 5 points.
             writer.Write(this.NumberOfPoints);
@@ -106,7 +112,6 @@ namespace CalroVex.InstrumentMercuryTypesTma.Actions.Commands.FEP
             this.TimeApplied = cal.TimeApplied;
             this.GUID = new Guid(cal.GUID.ToByteArray());
             this.NumberOfPoints = cal.NumberOfPoints;
-            this.TemperatureTableList.Clear();
             this.TemperatureTableList = cal.TemperatureTableList.Clone() as List<TMATemperatureCalTable>;
         }
 

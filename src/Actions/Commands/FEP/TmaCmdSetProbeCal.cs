@@ -99,8 +99,8 @@ namespace CalroVex.InstrumentMercuryTypesTma.Actions.Commands.FEP
         /// <param name="instrumentVersion">The instrument version.</param>
         public override void WriteToBinary(BinaryWriter writer, int instrumentVersion)
         {
-            // Unlike the other commands here, this writes no base header before the GUID, while
-            // ReadFromBinary does read one first.
+            // The base header goes before the GUID, as ReadFromBinary reads it first.
+            base.WriteToBinary(writer, instrumentVersion);
             writer.Write(this.GUID.ToByteArray());
             writer.Write(this.TimeApplied.ToBinary());
 
@@ -126,9 +126,16 @@ namespace CalroVex.InstrumentMercuryTypesTma.Actions.Commands.FEP
             // base first.
             base.CopyFrom(o);
             CheckParameter.ForNull(o, null);
-            // No calibration fields are copied here, so a clone holds none of the GUID, time,
-            // constants or coefficients.
-            CheckParameter.ForAsFailure(o as TmaCmdSetProbeCal, null);
+            TmaCmdSetProbeCal cal = o as TmaCmdSetProbeCal;
+            CheckParameter.ForAsFailure(cal, null);
+            this.GUID = cal.GUID;
+            this.TimeApplied = cal.TimeApplied;
+            this.AutoCellConstant = cal.AutoCellConstant;
+            this.ProbeCompliance = cal.ProbeCompliance;
+            this.ProbeType = cal.ProbeType;
+            this.RegressionCoeff1 = cal.RegressionCoeff1;
+            this.RegressionCoeff2 = cal.RegressionCoeff2;
+            this.RegressionCoeff3 = cal.RegressionCoeff3;
         }
 
         /// <summary>Returns a new TMACmdSetProbeCal that is a deep copy of this TMACmdSetProbeCal.</summary>

@@ -117,9 +117,8 @@ namespace CalroVex.InstrumentMercuryTypesTma.Actions.Commands.FEP
             this.GUID = new Guid(cal.GUID.ToByteArray());
 
             this.NumberOfPoints = cal.NumberOfPoints;
-            this.TemperatureTableList.Clear();
             // Unlike InitWithCalibration, this assigns the result of the list's Clone extension,
-            // so the list is not shared with the source.
+            // so the list is not shared with the source, and a list shared before is left as it is.
             this.TemperatureTableList = cal.TemperatureTableList.Clone() as List<TMATemperatureCalTable>;
         }
 

@@ -23,9 +23,7 @@ namespace CalroVex.InstrumentMercuryTypesTma.Actions.Commands.FEP
             }
             set
             {
-                // Any assigned value is ignored and a fresh random GUID is stored instead; until
-                // then the GUID is Guid.Empty.
-                _guid = Guid.NewGuid();
+                _guid = value;
             }
         }
         Guid _guid;
@@ -60,7 +58,10 @@ namespace CalroVex.InstrumentMercuryTypesTma.Actions.Commands.FEP
         {
             base.CopyFrom(o);
             CheckParameter.ForNull(o, null);
-            CheckParameter.ForAsFailure(o as TmaCmdSetTempCalResponse, null);
+            TmaCmdSetTempCalResponse response = o as TmaCmdSetTempCalResponse;
+            CheckParameter.ForAsFailure(response, null);
+            this.GUID = response.GUID;
+            this.TimeApplied = response.TimeApplied;
         }
 
         /// <summary>Returns a new TMACmdSetTempCalResponse that is a deep copy of this TMACmdSetTempCalResponse.</summary>

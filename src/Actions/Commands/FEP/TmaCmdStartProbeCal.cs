@@ -21,8 +21,7 @@ namespace CalroVex.InstrumentMercuryTypesTma.Actions.Commands.FEP
       {
         throw new ArgumentException("WRONG CALIBRATION PASSED TO TmaCmdStartProbeCal!");
       }
-      // The GUID setter ignores the assigned value and always stores a new GUID, so this line only
-      // regenerates it.
+      // A started calibration gets a new GUID of its own.
       GUID = Guid.NewGuid();
       // Relies on the response implementing ISupportTimeApplied; the cast throws if it does not.
       TimeApplied = ((ISupportTimeApplied)response).TimeApplied;
@@ -42,7 +41,6 @@ namespace CalroVex.InstrumentMercuryTypesTma.Actions.Commands.FEP
       }
       else
       {
-        // As with any assignment to GUID, a new value is generated regardless of what is assigned.
         GUID = Guid.NewGuid();
       }
     }
@@ -60,9 +58,7 @@ namespace CalroVex.InstrumentMercuryTypesTma.Actions.Commands.FEP
       }
       set
       {
-        // Any assigned value is discarded; every set, including from ReadFromBinary and CopyFrom
-        // paths, produces a new random GUID.
-        _guid = Guid.NewGuid();
+        _guid = value;
       }
     }
 
@@ -112,8 +108,6 @@ namespace CalroVex.InstrumentMercuryTypesTma.Actions.Commands.FEP
     public override void ReadFromBinary(BinaryReader reader, int instrumentVersion)
     {
       base.ReadFromBinary(reader, instrumentVersion);
-      // Sixteen bytes are consumed to keep the stream aligned, but the setter replaces them with a
-      // new GUID.
       GUID = new Guid(reader.ReadBytes(16));
       TimeApplied = DateTime.FromBinary(reader.ReadInt64());
       ProbeType = reader.ReadInt32();
@@ -154,9 +148,13 @@ namespace CalroVex.InstrumentMercuryTypesTma.Actions.Commands.FEP
     {
       base.CopyFrom(o);
       CheckParameter.ForNull(o);
-      // Only the type is checked; ProbeType, gauge length and mode are not copied, so a clone
-      // carries the defaults.
-      CheckParameter.ForAsFailure(o as TmaCmdStartProbeCal);
+      var cmd = o as TmaCmdStartProbeCal;
+      CheckParameter.ForAsFailure(cmd);
+      GUID = cmd.GUID;
+      TimeApplied = cmd.TimeApplied;
+      ProbeType = cmd.ProbeType;
+      FFGaugeBlockLength = cmd.FFGaugeBlockLength;
+      DoAutoOffsetCalculation = cmd.DoAutoOffsetCalculation;
     }
 
     /// <summary>

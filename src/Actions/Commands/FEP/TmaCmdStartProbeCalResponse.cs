@@ -28,8 +28,7 @@ namespace CalroVex.InstrumentMercuryTypesTma.Actions.Commands.FEP
       }
       set
       {
-        // The assigned value is ignored and replaced with a new GUID on every set.
-        _guid = Guid.NewGuid();
+        _guid = value;
       }
     }
 
@@ -82,9 +81,9 @@ namespace CalroVex.InstrumentMercuryTypesTma.Actions.Commands.FEP
       base.CopyFrom(o);
       CheckParameter.ForNull(o);
       var response = o as TmaCmdStartProbeCalResponse;
-      // GUID and TimeApplied are not copied, so a clone starts with an empty GUID and default
-      // time.
       CheckParameter.ForAsFailure(response);
+      GUID = response.GUID;
+      TimeApplied = response.TimeApplied;
     }
 
     /// <summary>

@@ -35,8 +35,16 @@ namespace CalroVex.InstrumentMercuryTypesTma.Actions.Commands.FEP.CTECal
 
 
         /// <summary>
-        /// This class does not override ReadFromBinary, so reading uses the base behaviour only.
+        /// Reads the 32 bytes that WriteToBinary writes after the header.
         /// </summary>
+        public override void ReadFromBinary(BinaryReader reader, int instrumentVersion)
+        {
+            base.ReadFromBinary(reader, instrumentVersion);
+            this.GUID = new Guid(reader.ReadBytes(16));
+            this.TimeApplied = DateTime.FromBinary(reader.ReadInt64());
+            this.MTMACTEConstant = reader.ReadDouble();
+        }
+
         public override void WriteToBinary(BinaryWriter writer, int instrumentVersion)
         {
             base.WriteToBinary(writer, instrumentVersion);

@@ -53,12 +53,13 @@ namespace CalroVex.InstrumentMercuryTypesTma.Actions.Commands.FEP.ForceCal
         }
         #endregion
         /// <summary>
-        /// The payload is read in a fixed order: 16 bytes of GUID, 8 bytes of TimeApplied, three
-        /// floats, then twelve doubles. In total that is 16 + 8 + 3×4 + 12×8 = 132 bytes.
-        /// WriteToBinary must keep the same order and the same widths.
+        /// After the base header, the payload is read in a fixed order: 16 bytes of GUID, 8 bytes
+        /// of TimeApplied, three floats, then twelve doubles. In total that is 16 + 8 + 3×4 + 12×8
+        /// = 132 bytes. WriteToBinary must keep the same order and the same widths.
         /// </summary>
         public override void ReadFromBinary(BinaryReader reader, int instrumentVersion)
         {
+            base.ReadFromBinary(reader, instrumentVersion);
             // ReadBytes returns fewer bytes at end of stream, and the Guid constructor throws
             // unless it gets exactly 16.
             this.GUID = new Guid(reader.ReadBytes(16)); 

@@ -123,12 +123,11 @@ namespace CalroVex.InstrumentMercuryTypesTma.Actions.Commands.FEP.ForceCal
         }
 
         /// <summary>
-        /// Unlike ReadFromBinary, this method does not write the base header. Only the 132-byte
-        /// calibration body is written, so reading it back with ReadFromBinary would be out of
-        /// step.
+        /// Writes the base header, then the 132-byte calibration body, as ReadFromBinary reads them.
         /// </summary>
         public override void WriteToBinary(BinaryWriter writer, int instrumentVersion)
         {
+            base.WriteToBinary(writer, instrumentVersion);
             writer.Write(this.GUID.ToByteArray());
             writer.Write(this.TimeApplied.ToBinary());
             writer.Write(this.CalWeight1);
@@ -160,8 +159,7 @@ namespace CalroVex.InstrumentMercuryTypesTma.Actions.Commands.FEP.ForceCal
         #region IDeepCopyableFrom Members
 
         /// <summary>
-        /// Only the base state is copied. The calibration fields are not copied, so a clone carries
-        /// default values.
+        /// Every calibration field is copied, so a clone sends the same calibration.
         /// </summary>
         public override void CopyFrom(object o)
         {
@@ -169,7 +167,26 @@ namespace CalroVex.InstrumentMercuryTypesTma.Actions.Commands.FEP.ForceCal
 
             CheckParameter.ForNull(o, null);
 
-            CheckParameter.ForAsFailure((o as TMAFEPSetForceCal), null);
+            TMAFEPSetForceCal cmd = o as TMAFEPSetForceCal;
+
+            CheckParameter.ForAsFailure(cmd, null);
+
+            this.GUID = cmd.GUID;
+            this.TimeApplied = cmd.TimeApplied;
+            this.CalWeight1 = cmd.CalWeight1;
+            this.CalWeight2 = cmd.CalWeight2;
+            this.CalWeight3 = cmd.CalWeight3;
+            this.Force1 = cmd.Force1;
+            this.Force2 = cmd.Force2;
+            this.Force3 = cmd.Force3;
+            this.A1 = cmd.A1;
+            this.A2 = cmd.A2;
+            this.A3 = cmd.A3;
+            this.slopeLow = cmd.slopeLow;
+            this.offseteLow = cmd.offseteLow;
+            this.slopeHigh = cmd.slopeHigh;
+            this.offsetHigh = cmd.offsetHigh;
+            this.autoCellConstant = cmd.autoCellConstant;
         }
 
         #endregion

@@ -87,7 +87,7 @@ namespace CalroVex.InstrumentMercuryTypesTma.Actions.Commands.FEP.ForceCal
         #region IDeepCopyableFrom Members
 
         /// <summary>
-        /// Only the base state is copied. The GUID, the time and the weights are not carried over.
+        /// The GUID, the time and the weights are carried over.
         /// </summary>
         public override void CopyFrom(object o)
         {
@@ -95,7 +95,15 @@ namespace CalroVex.InstrumentMercuryTypesTma.Actions.Commands.FEP.ForceCal
 
             CheckParameter.ForNull(o, null);
 
-            CheckParameter.ForAsFailure((o as TmaFEPStartForceCal), null);
+            TmaFEPStartForceCal cmd = o as TmaFEPStartForceCal;
+
+            CheckParameter.ForAsFailure(cmd, null);
+
+            this.GUID = cmd.GUID;
+            this.TimeApplied = cmd.TimeApplied;
+            this.Weight0 = cmd.Weight0;
+            this.Weight1 = cmd.Weight1;
+            this.Weight2 = cmd.Weight2;
         }
 
         #endregion

@@ -19,10 +19,11 @@ namespace CalroVex.InstrumentMercuryTypesTma.Actions.Commands.FEP.ForceCal
 		}
 
         /// <summary>
-        /// The base header is not written either, so the body of this message is empty.
+        /// Only the base header is written, so the body of this message is empty.
         /// </summary>
         public override void WriteToBinary(BinaryWriter writer, int instrumentVersion)
         {
+            base.WriteToBinary(writer, instrumentVersion);
             //no parameters to write
         }
         

@@ -41,8 +41,8 @@ namespace CalroVex.InstrumentMercuryTypesTma.Actions.Commands.FEP.OscillatoryCom
 
 		public override void ReadFromBinary(BinaryReader reader, int instrumentVersion)
 		{
-
-			// Layout: 16-byte GUID, 8-byte time, three 8-byte doubles, 40 bytes in all.
+			base.ReadFromBinary(reader, instrumentVersion);
+			// Layout after the base fields: 16-byte GUID, 8-byte time, three 8-byte doubles, 40 bytes in all.
 			GUID = new Guid(reader.ReadBytes(16));
 			TimeApplied = DateTime.FromBinary(reader.ReadInt64());
 			CalCoeff1 = reader.ReadDouble();

@@ -67,7 +67,8 @@ namespace CalroVex.InstrumentMercuryTypesTma.Actions.Commands.FEP.OscillatoryCom
         /// <param name="writer"></param>
         public override void WriteToBinary(BinaryWriter writer, int instrumentVersion)
 		{
-			// Layout: 16-byte GUID, 8-byte time, three 8-byte doubles, 40 bytes in all.
+			base.WriteToBinary(writer, instrumentVersion);
+			// Layout after the base fields: 16-byte GUID, 8-byte time, three 8-byte doubles, 40 bytes in all.
 			writer.Write(GUID.ToByteArray());
 			writer.Write(TimeApplied.ToBinary());
 			writer.Write(CalCoeff1);
@@ -93,7 +94,11 @@ namespace CalroVex.InstrumentMercuryTypesTma.Actions.Commands.FEP.OscillatoryCom
             var cmd = o as TMACmdSetOscillatoryCal;
 
             CheckParameter.ForAsFailure(cmd);
-            
+            GUID = cmd.GUID;
+            TimeApplied = cmd.TimeApplied;
+            CalCoeff1 = cmd.CalCoeff1;
+            CalCoeff2 = cmd.CalCoeff2;
+            CalCoeff3 = cmd.CalCoeff3;
         }
 
         /// <summary>

@@ -102,7 +102,11 @@ namespace CalroVex.InstrumentMercuryTypesTma.Actions.Commands.FEP.OscillatoryCom
             var cmd = o as TMACmdStartOscillatoryCal;
 
             CheckParameter.ForAsFailure(cmd);
-            
+            GUID = cmd.GUID;
+            TimeApplied = cmd.TimeApplied;
+            CalCoeff1 = cmd.CalCoeff1;
+            CalCoeff2 = cmd.CalCoeff2;
+            CalCoeff3 = cmd.CalCoeff3;
         }
 
         public override object Clone()

@@ -112,6 +112,7 @@ namespace CalroVex.InstrumentMercuryTypesTma.Actions.Commands.FEP.PhaseCal
         /// <param name="writer"></param>
         public override void WriteToBinary(BinaryWriter writer, int instrumentVersion)
         {
+            base.WriteToBinary(writer, instrumentVersion);
             //16 bytes
             writer.Write(GUID.ToByteArray());
             //8 bytes
@@ -146,7 +147,14 @@ namespace CalroVex.InstrumentMercuryTypesTma.Actions.Commands.FEP.PhaseCal
             var cmd = o as TMACmdSetStageMotorCal;
 
            CheckParameter.ForAsFailure(cmd);
-            
+            GUID = cmd.GUID;
+            TimeApplied = cmd.TimeApplied;
+            Slope = cmd.Slope;
+            Offset = cmd.Offset;
+            Length1 = cmd.Length1;
+            Length2 = cmd.Length2;
+            Length3 = cmd.Length3;
+            Scalefactor = cmd.Scalefactor;
         }
 
         /// <summary>

@@ -108,7 +108,11 @@ namespace CalroVex.InstrumentMercuryTypesTma.Actions.Commands.FEP.PhaseCal
             var cmd = o as TMACmdStartPhaseCal;
 
             CheckParameter.ForAsFailure(cmd);
-            
+            GUID = cmd.GUID;
+            TimeApplied = cmd.TimeApplied;
+            CalCoeff1 = cmd.CalCoeff1;
+            CalCoeff2 = cmd.CalCoeff2;
+            CalCoeff3 = cmd.CalCoeff3;
         }
       
         /// <summary>

@@ -6,7 +6,7 @@ using CalroVex.MercuryDeviceSupport;
 namespace CalroVex.InstrumentMercuryTypesTma.Actions.Commands.FEP.PhaseCal
 {
     /// <summary>
-    /// Response with no payload; the reader consumes nothing, including no base fields.
+    /// Response with no payload; the reader consumes only the base fields.
     /// </summary>
     public class TMACmdStopPhaseCalResponse : MercuryResponse
     {
@@ -16,6 +16,7 @@ namespace CalroVex.InstrumentMercuryTypesTma.Actions.Commands.FEP.PhaseCal
         /// <param name="reader"></param>
         public override void ReadFromBinary(BinaryReader reader, int instrumentVersion)
         {
+            base.ReadFromBinary(reader, instrumentVersion);
         }
         /// <summary>
         /// Write To Binary

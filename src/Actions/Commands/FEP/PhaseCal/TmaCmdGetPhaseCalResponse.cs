@@ -44,11 +44,12 @@ namespace CalroVex.InstrumentMercuryTypesTma.Actions.Commands.FEP.PhaseCal
     }
 
     /// <summary>
-    /// Reads no base fields, though WriteToBinary writes them first; layout is a 16-byte GUID,
-    /// 8-byte time and three 8-byte coefficients.
+    /// Reads the base fields, as WriteToBinary writes them first; then a 16-byte GUID, 8-byte
+    /// time and three 8-byte coefficients.
     /// </summary>
     public override void ReadFromBinary(BinaryReader reader, int instrumentVersion)
     {
+      base.ReadFromBinary(reader, instrumentVersion);
       GUID = new Guid(reader.ReadBytes(16));
       TimeApplied = DateTime.FromBinary(reader.ReadInt64());
       CalCoeff1 = reader.ReadDouble();

@@ -71,7 +71,7 @@ namespace CalroVex.InstrumentMercuryTypesTma.Actions.Commands.FEP.PhaseCal
     public double CalCoeff3 { get; set; }
 
     /// <summary>
-    /// Reads the base fields first, whereas WriteToBinary writes none; the field order after them
+    /// Reads the base fields first, as WriteToBinary writes them; the field order after them
     /// is GUID, time, then the three coefficients.
     /// </summary>
     public override void ReadFromBinary(BinaryReader reader, int instrumentVersion)
@@ -89,7 +89,8 @@ namespace CalroVex.InstrumentMercuryTypesTma.Actions.Commands.FEP.PhaseCal
     /// </summary>
     public override void WriteToBinary(BinaryWriter writer, int instrumentVersion)
     {
-      // The payload starts directly with the GUID; no base fields are written.
+      // The base fields go first, then the payload starting with the GUID.
+      base.WriteToBinary(writer, instrumentVersion);
       writer.Write(GUID.ToByteArray());
       writer.Write(TimeApplied.ToBinary());
       writer.Write(CalCoeff1);
@@ -113,9 +114,13 @@ namespace CalroVex.InstrumentMercuryTypesTma.Actions.Commands.FEP.PhaseCal
     {
       base.CopyFrom(o);
       CheckParameter.ForNull(o);
-      // Only the type is checked; GUID, time and coefficients are not copied, so a clone carries
-      // defaults.
-      CheckParameter.ForAsFailure(o as TMACmdSetPhaseCal);
+      var cmd = o as TMACmdSetPhaseCal;
+      CheckParameter.ForAsFailure(cmd);
+      GUID = cmd.GUID;
+      TimeApplied = cmd.TimeApplied;
+      CalCoeff1 = cmd.CalCoeff1;
+      CalCoeff2 = cmd.CalCoeff2;
+      CalCoeff3 = cmd.CalCoeff3;
     }
 
     /// <summary>

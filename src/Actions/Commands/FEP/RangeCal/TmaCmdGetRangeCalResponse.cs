@@ -15,11 +15,12 @@ namespace CalroVex.InstrumentMercuryTypesTma.Actions.Commands.FEP.RangeCal
     public double ScaleFactor { get; set; }
 
     /// <summary>
-    /// Reads no base fields, though WriteToBinary writes them first; the payload is a 16-byte GUID,
+    /// Reads the base fields, as WriteToBinary writes them first; the payload is a 16-byte GUID,
     /// 8-byte time and one 8-byte double.
     /// </summary>
     public override void ReadFromBinary(BinaryReader reader, int instrumentVersion)
     {
+      base.ReadFromBinary(reader, instrumentVersion);
       GUID = new Guid(reader.ReadBytes(16));
       TimeApplied = DateTime.FromBinary(reader.ReadInt64());
       ScaleFactor = reader.ReadDouble();

@@ -45,11 +45,11 @@ namespace CalroVex.InstrumentMercuryTypesTma.Actions.Commands.FEP.StageMotorCal
     }
 
     /// <summary>
-    /// The base fields are not read, although WriteToBinary writes them first; the payload is read
-    /// from its start.
+    /// The base fields are read first, as WriteToBinary writes them first; then the payload.
     /// </summary>
     public override void ReadFromBinary(BinaryReader reader, int instrumentVersion)
     {
+      base.ReadFromBinary(reader, instrumentVersion);
       GUID = new Guid(reader.ReadBytes(16));
       TimeApplied = DateTime.FromBinary(reader.ReadInt64());
       // Six 8-byte doubles follow the 16-byte GUID and 8-byte time, 72 bytes in all.
@@ -117,7 +117,8 @@ namespace CalroVex.InstrumentMercuryTypesTma.Actions.Commands.FEP.StageMotorCal
 
     /// <summary>
     /// Writes one "Name,Value" line per field after a header; numbers and the time use the current
-    /// culture, so ReadCsv must run under the same culture to parse them.
+    /// culture, so ReadCsv must run under the same culture to parse them. A value may itself hold
+    /// commas (the long time format, or a decimal comma).
     /// </summary>
     public string GetCsvContents()
     {
@@ -143,10 +144,11 @@ namespace CalroVex.InstrumentMercuryTypesTma.Actions.Commands.FEP.StageMotorCal
     {
       try
       {
-        // Split on '\n' leaves any '\r' at the end of each value; double.Parse and the Guid
-        // constructor accept trailing white space.
+        // Split on '\n' leaves any '\r' at the end of each value; double.Parse, DateTime.Parse and
+        // the Guid constructor accept trailing white space. Only the first comma splits a line, so
+        // a value keeps its own commas.
         foreach (var line in
-                 fileContents.Split('\n').Select(line => line.Split(',').ToArray()))
+                 fileContents.Split('\n').Select(line => line.Split(new[] { ',' }, 2).ToArray()))
         {
           // Matching uses Contains, so the header line "Property,Value" matches none of these
           // names and is skipped.
@@ -189,10 +191,8 @@ namespace CalroVex.InstrumentMercuryTypesTma.Actions.Commands.FEP.StageMotorCal
           {
             try
             {
-              // The long "F" format itself contains commas, so the time value spans fields 1 to 3
-              // and is rejoined before parsing; the Remove strips two characters from the last
-              // part before the trailing '\r'.
-              TimeApplied = DateTime.Parse(string.Format("{0},{1},{2}", line[1], line[2], line[3].Remove(line[3].Count() - 3, 2)));
+              // The long "F" format, with its commas and its AM/PM designator, is parsed whole.
+              TimeApplied = DateTime.Parse(line[1]);
             }
             catch
             {
